@@ -5,11 +5,7 @@ using System.Drawing.Text;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using BioLogViewer;
-using BioLogViewer.DataSets;
-using BioLogViewer.Readers.IQData;
 using global::BioLogViewer.Properties;
-using BioLogViewer.Readers.NewBioLog;
-using BioLogViewer.Readers.GPSTrackLog;
 
 namespace BioLogViewer
 {

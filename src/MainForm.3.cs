@@ -343,9 +343,25 @@ namespace BioLogViewer
         {
             InitializeComponent();
 
+            // Mono's DataGridView keeps neither its columns' binding nor a valid current row when
+            // a BindingSource swaps its list, so each records grid takes the source's list itself,
+            // and the stats grid shows only the columns made for it.
+            DoBindGridToListOf(dataGridViewRecords, dataTableRecordsBindingSourceRecords);
+            DoBindGridToListOf(dataGridViewStatReps, dataTableRecordsBindingSourceStatReps);
+            dataGridViewStats.AutoGenerateColumns = false;
+            // The report columns' order is kept in the settings, so the user may move them.
+            dataGridViewStatReps.AllowUserToOrderColumns = true;
+
             // RecordsClass takes this form, so it is created after InitializeComponent, once the
             // controls it may use already exist.
             RecordsClass = new tRecordsClass(this);
+        }
+
+        private static void DoBindGridToListOf(DataGridView AGrid, BindingSource ASource)
+        {
+            AGrid.DataSource = null;
+            ASource.DataSourceChanged += (sender, e) => AGrid.DataSource = ASource.DataSource;
+            ASource.ListChanged += (sender, e) => AGrid.Invalidate();
         }
 
         private void MainForm_Load(object sender, EventArgs e)
@@ -386,10 +402,9 @@ namespace BioLogViewer
 
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Settings are saved before DoExitApp, so changes made during the session are kept
-            // even if the exit logic fails.
-            Properties.Settings.Default.Save();
+            // Settings are saved after DoExitApp, which puts the report columns' order in them.
             DoExitApp();
+            Properties.Settings.Default.Save();
         }
 
         private void timerSystem_Tick(object sender, EventArgs e)

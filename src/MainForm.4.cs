@@ -535,7 +535,7 @@ namespace BioLogViewer {
             if ( TreeViewSelectedSiteRow != null && TreeViewSelectedSiteRow != null ) {
                 // Only TAG and RFMTAG records go into the PTAGIS file, sorted by reader time,
                 // whatever order they were selected in.
-                IList<DataSet.DataTableRecordsRow> DataTableRecordsRowList = DoGetSelectedRecords()
+                List<DataSet.DataTableRecordsRow> DataTableRecordsRowList = DoGetSelectedRecords()
                     .Where( x => x.Type == (int)tBioLogRecordType.BLRT_TAG || x.Type == (int)tBioLogRecordType.BLRT_RFMTAG )
                     .OrderBy( x => x.ReaderTime ).ToList();
                 if ( DataTableRecordsRowList.Count > 0 ) {
@@ -569,6 +569,17 @@ namespace BioLogViewer {
                 DoTreeViewUpdate();
                 DoReadersUpdate();
             }
+        }
+        // Records menu opening
+        private void contextMenuStripRecords_Opening( object sender, System.ComponentModel.CancelEventArgs e ) {
+            contextMenuStripRecords_SelectAll.Enabled = ( dataGridViewRecords.RowCount > 0 );
+            contextMenuStripRecords_CopyToExcel.Enabled = ( dataGridViewRecords.SelectedRows.Count > 0 );
+            contextMenuStripRecords_CreatePTAGISFromSelected.Enabled = ( dataGridViewRecords.SelectedRows.Count > 0 );
+            contextMenuStripRecords_Delete.Enabled = dataGridViewRecords.SelectedRows.Count > 0;
+        }
+        // A cell that cannot be shown stays empty instead of raising the grid's error box
+        private void dataGridViewRecords_DataError( object sender, DataGridViewDataErrorEventArgs e ) {
+            e.ThrowException = false;
         }
         //------------------------------------------------------------------------------------------------
         // Stat Reports Grid
@@ -667,6 +678,20 @@ namespace BioLogViewer {
             DoExportExcel( dataGridViewStatReps, true, toolStripStatusLabelRecords, statusStripRecords, this, "Export To Excel" );
             toolStripStatusLabelRecords.Text = "";
             statusStripRecords.Visible = false;
+        }
+        // Delete Selected
+        private void toolStripMenuItemStatReps_DeleteSelected_Click( object sender, EventArgs e ) {
+            if ( MessageBox.Show( "Delete all selected records?", "Delete Records", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2 ) == DialogResult.Yes ) {
+                IList<DataSet.DataTableRecordsRow> DataTableRecordsRowList = DoGetSelectedStatReps().ToList();
+                foreach ( DataSet.DataTableRecordsRow DataTableRecordsRow in DataTableRecordsRowList ) {
+                    DataTableRecordsRow.Delete();
+                }
+                DoTreeViewUpdate();
+                DoReadersUpdate();
+            }
+        }
+        private void dataGridViewStatReps_DataError( object sender, DataGridViewDataErrorEventArgs e ) {
+            e.ThrowException = false;
         }
     }
 }

@@ -9,31 +9,6 @@ namespace BioLogViewer
 {
     public partial class MainForm : Form
     {
-        private static tRecordsClass RecordsClass;
-        private System.Windows.Forms.Timer timerSystem;
-        private System.Windows.Forms.TreeView treeViewFiles;
-        private System.Windows.Forms.TreeView treeViewReaders;
-        private System.Windows.Forms.DataGridView dataGridViewStats;
-        private System.Windows.Forms.BindingSource dataTableStatsBindingSource;
-        private System.Windows.Forms.ContextMenuStrip contextMenuStripTreeFilesAll;
-        private System.Windows.Forms.ContextMenuStrip contextMenuStripTreeReadersAll;
-        private System.Windows.Forms.ContextMenuStrip contextMenuStripTreeImportTime;
-        private System.Windows.Forms.ContextMenuStrip contextMenuStripTreeImportTimeAndFile;
-        private System.Windows.Forms.ContextMenuStrip contextMenuStripTreeReader;
-        private System.Windows.Forms.ContextMenuStrip contextMenuStripTreeReaderAndFile;
-        private System.Windows.Forms.ToolStripMenuItem contextMenuStripRecords_SelectAll;
-        private System.Windows.Forms.ToolStripMenuItem contextMenuStripRecords_CopyToExcel;
-        private System.Windows.Forms.ToolStripMenuItem contextMenuStripRecords_CreatePTAGISFromSelected;
-        private System.Windows.Forms.ToolStripMenuItem contextMenuStripRecords_Delete;
-        private System.Windows.Forms.DataGridView dataGridViewRecords;
-        private System.Windows.Forms.DataGridView dataGridViewStatReps;
-        private static tSettingsClass SettingsClass;
-        private static Boolean F_StatsUpdateReq, F_RecordsListUpdateReq, F_StatRepsListUpdateReq;
-        private static DataSetSites.DataTableSitesRow TreeViewSelectedSiteRow;
-        private static DataSet TreeViewSelectedDataSet;
-        private static DateTime LastRecordsSelectionChangeEventTime;
-        private static tInterrogationClass InterrogationClass;
-        private static TreeNode TreeNodeImportTimes;
         private void DoCreatePTAGISFile(List<DataSet.DataTableRecordsRow> ARecordsList, string PTAGISApplicationName, DataSetSites.DataTableSitesRow ASiteRow)
         {
             try

@@ -591,10 +591,11 @@ namespace BioLogViewer
 							bool F_ShowDuplicates = checkBoxRecordsShowDuplicates.Checked;
 							int[] RecordTypes = ((tComboBoxItem)comboBoxRecordsFilter.SelectedItem).IntValues;
 							// RecordTypes and F_ShowDuplicates are copied into locals before the
-							// query is built. The lazy query then keeps the filter that was chosen
+							// query is built. The list then keeps the filter that was chosen
 							// when this ran, even if the combo box or check box changes later.
-							// Records are ordered by reader time.
-							RecordsListGrid = RecordsList.Where(x => (RecordTypes.Contains(x.Type))).Where(x => (F_ShowDuplicates == true || x.Duplicate == false)).OrderBy(x => x.ReaderTime);
+							// Records are ordered by reader time. The grid is given a list, as
+							// Mono's BindingSource cannot rewind a query.
+							RecordsListGrid = RecordsList.Where(x => (RecordTypes.Contains(x.Type))).Where(x => (F_ShowDuplicates == true || x.Duplicate == false)).OrderBy(x => x.ReaderTime).ToList();
 
 							}
 						catch
@@ -663,9 +664,9 @@ namespace BioLogViewer
 						{
 
 						bool F_ShowDuplicates = checkBoxStatRepsShowDuplicates.Checked;
-						// Status reports are the records of type 4. The query is lazy, so it runs
-						// again each time the grid or the statistics enumerate it.
-						RecordsListGridStatReps = RecordsList.Where(x => (x.Type == 4)).Where(x => (F_ShowDuplicates == true || x.Duplicate == false)).OrderBy(x => x.ReaderTime);
+						// Status reports are the records of type 4, listed once here for the grid
+						// and the statistics.
+						RecordsListGridStatReps = RecordsList.Where(x => (x.Type == 4)).Where(x => (F_ShowDuplicates == true || x.Duplicate == false)).OrderBy(x => x.ReaderTime).ToList();
 
 						}
 					catch
@@ -680,8 +681,8 @@ namespace BioLogViewer
 						// The reader types come from the readers table of the selected data set,
 						// not from the listed records. Column visibility therefore follows every
 						// reader known to the site, even when the current filter lists none of its
-						// reports.
-						int[] ReaderTypesId = TreeViewSelectedDataSet.DataTableReaders.Select(x => (int)x.Type).Cast<int>().ToArray();
+						// reports. A reader whose model is not known yet adds no columns.
+						int[] ReaderTypesId = TreeViewSelectedDataSet.DataTableReaders.Where(x => !x.IsTypeNull()).Select(x => (int)x.Type).Cast<int>().ToArray();
 						StatRep_SetColumnsVisible(ReaderTypesId);
 
 						}
