@@ -348,6 +348,8 @@ namespace BioLogViewer
             // and the stats grid shows only the columns made for it.
             DoBindGridToListOf(dataGridViewRecords, dataTableRecordsBindingSourceRecords);
             DoBindGridToListOf(dataGridViewStatReps, dataTableRecordsBindingSourceStatReps);
+            DoKeepSelectionOnRightClick(dataGridViewRecords);
+            DoKeepSelectionOnRightClick(dataGridViewStatReps);
             dataGridViewStats.AutoGenerateColumns = false;
             // The report columns' order is kept in the settings, so the user may move them.
             dataGridViewStatReps.AllowUserToOrderColumns = true;
@@ -362,6 +364,29 @@ namespace BioLogViewer
             AGrid.DataSource = null;
             ASource.DataSourceChanged += (sender, e) => AGrid.DataSource = ASource.DataSource;
             ASource.ListChanged += (sender, e) => AGrid.Invalidate();
+        }
+
+        /// <summary>
+        /// Mono's DataGridView selects the row under a right click, so the grid's menu would act on
+        /// that row alone; the rows selected before the click are selected again.
+        /// </summary>
+        private static void DoKeepSelectionOnRightClick(DataGridView AGrid)
+        {
+            DataGridViewRow[] ASelectedRows = new DataGridViewRow[0];
+            AGrid.MouseDown += (sender, e) =>
+            {
+                if (e.Button == MouseButtons.Right)
+                    ASelectedRows = AGrid.SelectedRows.Cast<DataGridViewRow>().ToArray();
+            };
+            AGrid.MouseUp += (sender, e) =>
+            {
+                if (e.Button == MouseButtons.Right && ASelectedRows.Length > 0)
+                {
+                    AGrid.ClearSelection();
+                    foreach (DataGridViewRow ARow in ASelectedRows)
+                        ARow.Selected = true;
+                }
+            };
         }
 
         private void MainForm_Load(object sender, EventArgs e)

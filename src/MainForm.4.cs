@@ -561,8 +561,11 @@ namespace BioLogViewer {
             if ( MessageBox.Show( "Delete all selected records?", "Delete Records", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2 ) == DialogResult.Yes ) {
                 // Remove records from list
                 IList<DataSet.DataTableRecordsRow> DataTableRecordsRowList = DoGetSelectedRecords().ToList();
-                // No progress is shown here and the grid stays bound while the selected rows are
-                // deleted. The tree and reader rebuilds that follow refresh the views.
+                // No progress is shown here. Both grids are unbound before the selected rows are
+                // deleted, so neither draws a removed row; the tree and reader rebuilds that
+                // follow refresh the views.
+                this.dataTableRecordsBindingSourceRecords.DataSource = null;
+                this.dataTableRecordsBindingSourceStatReps.DataSource = null;
                 foreach ( DataSet.DataTableRecordsRow DataTableRecordsRow in DataTableRecordsRowList ) {
                     DataTableRecordsRow.Delete();
                 }
@@ -683,6 +686,8 @@ namespace BioLogViewer {
         private void toolStripMenuItemStatReps_DeleteSelected_Click( object sender, EventArgs e ) {
             if ( MessageBox.Show( "Delete all selected records?", "Delete Records", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2 ) == DialogResult.Yes ) {
                 IList<DataSet.DataTableRecordsRow> DataTableRecordsRowList = DoGetSelectedStatReps().ToList();
+                this.dataTableRecordsBindingSourceRecords.DataSource = null;
+                this.dataTableRecordsBindingSourceStatReps.DataSource = null;
                 foreach ( DataSet.DataTableRecordsRow DataTableRecordsRow in DataTableRecordsRowList ) {
                     DataTableRecordsRow.Delete();
                 }
