@@ -97,9 +97,9 @@ namespace BioLogViewer
             lPolled += ARecord[AIndex + 1];
             lPolled <<= 8;
             lPolled += ARecord[AIndex + 2];
-            if ((lPolled & 0x8000U) == 0) return lPolled;
-            lPolled &= 0x7fffU;
-            return 0 - lPolled;
+            if ((lPolled & 0x800000U) == 0) return lPolled;
+            lPolled &= 0x7fffffU;
+            return 0 - (decimal)lPolled;
         }
 
         /// <summary>
@@ -116,7 +116,7 @@ namespace BioLogViewer
         /// Hundredths: a word of 1234 gives 12.34.
         /// </summary>
         public decimal Point2Word_ToDecimal(byte[] ARecord, int AIndex) { return Word_ToDecimal(ARecord, AIndex) / 100; }
-        public decimal Point3Word_ToDecimal(byte[] ARecord, int AIndex) { return Word_ToDecimal(ARecord, AIndex) / 100; }
+        public decimal Point3Word_ToDecimal(byte[] ARecord, int AIndex) { return Word_ToDecimal(ARecord, AIndex) / 1000; }
         /// <summary>
         /// Rounds the raw word to the nearest ten before dividing by 1000, leaving two decimals.
         /// Example: 12345 gives 1234.5, then 1234 (banker's rounding of .5), then 1.23.
@@ -129,7 +129,7 @@ namespace BioLogViewer
         public decimal Point1SignedWord_ToDecimal(byte[] ARecord, int AIndex) { return SignedWord_ToDecimal(ARecord, AIndex) / 10; }
         public decimal Point2SignedWord_ToDecimal(byte[] ARecord, int AIndex) { return SignedWord_ToDecimal(ARecord, AIndex) / 100; }
         /// <summary>
-        /// Sign-magnitude tenths limited to -1000..1500 raw. Outside that range it returns -100,
+        /// Sign-magnitude tenths limited to -999..1500 raw. Outside that range it returns -100,
         /// which the cell formatter shows as N/A. Example: 00 FA gives 25.0.
         /// </summary>
         public decimal Point1SignedWordMax1500_ToDecimal(byte[] ARecord, int AIndex)
@@ -137,8 +137,8 @@ namespace BioLogViewer
             decimal lValue;
 
             lValue = SignedWord_ToDecimal(ARecord, AIndex);
-            // The -100 sentinel cannot collide with a real result, because the lowest value
-            // allowed through is -100.0 at raw -1000. The caller tests with "> -100".
+            // Raw -1000 gives -100.0, the sentinel itself, so it shows N/A like the IS1001
+            // temperature, and the lowest value shown is -99.9. The caller tests with "> -100".
             if (lValue < -1000) return -100;
             if (lValue > 1500) return -100;
             return lValue / 10;
@@ -152,7 +152,7 @@ namespace BioLogViewer
             byte[] lBytes = new byte[ARecord_Size];
             for (int i = 0; i < ARecord_Size; i++)
             {
-                lBytes[i] = ARecord[i];
+                lBytes[i] = ARecord[AIndex + i];
             }
             return lBytes;
         }
