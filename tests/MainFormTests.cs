@@ -1,8 +1,10 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
@@ -348,6 +350,20 @@ namespace BioLogViewer.Tests
                 Assert.Equal(new[] { "ABC24138_001.zip" }, Directory.GetFiles(AFolder).Select(Path.GetFileName));
                 using (ZipArchive AZip = ZipFile.OpenRead(Path.Combine(AFolder, "ABC24138_001.zip")))
                     Assert.Equal(ALines.Length, new StreamReader(AZip.GetEntry("ABC24138.001").Open()).ReadToEnd().Split(new[] { "\n" }, StringSplitOptions.RemoveEmptyEntries).Length + 1);
+
+                // The record lines keep their fixed separators under a culture with other ones.
+                CultureInfo ACulture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                try
+                {
+                    Ui.Answer(ADialog => Ui.Click(ADialog, "OK"), Ui.FileName(Path.Combine(AFolder, "ABC24138.001")), Ui.Box("PTAGIS File", "OK"));
+                    Ui.Menu(AForm, "contextMenuStripRecords_CreatePTAGISFromSelected");
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = ACulture;
+                }
+                Assert.Equal(ALines.Skip(4).Take(3), File.ReadAllLines(Path.Combine(AFolder, "ABC24138.001")).Skip(4).Take(3));
 
                 Ui.Select(AGrid, 3);
                 Ui.Answer(Ui.Box("Create PTAGIS File", "OK"));
