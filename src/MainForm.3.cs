@@ -35,14 +35,13 @@ namespace BioLogViewer
                 string Border = "  ";
                 string Prefix = "Formatting... ";
                 // A width of 0 marks a hidden column, and later steps skip it. A visible column
-                // with an empty header also starts at 0, so its cells are never measured and the
-                // whole column is left out.
+                // starts at 1 or more, even with an empty header, so its cells are measured.
                 int[] HeaderWidths = new int[Export_DataGridView.Columns.Count];
                 foreach (DataGridViewColumn column in Export_DataGridView.Columns)
                 {
                     if (column.Visible)
                     {
-                        HeaderWidths[column.Index] = column.HeaderText.Length;
+                        HeaderWidths[column.Index] = Math.Max(column.HeaderText.Length, 1);
                     }
                     else
                     {
@@ -446,6 +445,7 @@ namespace BioLogViewer
         {
             FAbout AboutForm = new FAbout();
             AboutForm.ShowDialog(this);
+            AboutForm.Dispose();
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
@@ -534,14 +534,17 @@ namespace BioLogViewer
                 AStatusStrip.Update();
 
                 // An empty result, from a cancel or an error, leaves the clipboard unchanged.
-                // Clipboard errors are ignored without any message.
+                // A clipboard error is reported.
                 StringBuilder Builder = GetFormattedRows(AGridView, F_Selected, AStatusLabel, AStatusStrip, this, "Copy To Clipboard");
                 if (Builder.Length > 0)
                 {
                     Clipboard.SetText(Builder.ToString());
                 }
             }
-            catch { }
+            catch
+            {
+                MessageBox.Show("Error copying to the clipboard. The records were not copied.", "Clipboard Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
         #region IMPORT FILES
         private void DoImportFiles()

@@ -22,9 +22,9 @@ namespace BioLogViewer {
         }
         // Selct a new node
         private void treeViewFiles_MouseDown( object sender, MouseEventArgs e ) {
-            // Clicking a node with any mouse button selects it, so the context menu commands act
+            // Pressing a node with any mouse button selects it, so the context menu commands act
             // on the node under the cursor.
-            treeViewFiles.NodeMouseClick += ( sender1, args ) => treeViewFiles.SelectedNode = args.Node;
+            treeViewFiles.SelectedNode = treeViewFiles.GetNodeAt( e.Location ) ?? treeViewFiles.SelectedNode;
         }
         // Owner Drawing TreeView Nodes here
         private void treeViewFiles_DrawNode( object sender, DrawTreeNodeEventArgs e ) {
@@ -73,7 +73,7 @@ namespace BioLogViewer {
         }
         // Selct a new node
         private void treeViewReaders_MouseDown( object sender, MouseEventArgs e ) {
-            treeViewReaders.NodeMouseClick += ( sender1, args ) => treeViewReaders.SelectedNode = args.Node;
+            treeViewReaders.SelectedNode = treeViewReaders.GetNodeAt( e.Location ) ?? treeViewReaders.SelectedNode;
         }
         // Owner Drawing TreeView Nodes here
         private void treeViewReaders_DrawNode( object sender, DrawTreeNodeEventArgs e ) {
@@ -124,6 +124,7 @@ namespace BioLogViewer {
                 DoReadersUpdate();
                 DoSelectSite( dataTableSitesRow.Index );
             }
+            fSite.Dispose();
         }
 
         //------------------------------------------------------------------------------------------------
@@ -170,6 +171,7 @@ namespace BioLogViewer {
                     // in view.
                     DoSelectSite( TreeViewSelectedSiteRow.Index );
                 }
+                fSite.Dispose();
             }
         }
         // Site Tree Object, Delete Site
@@ -367,6 +369,7 @@ namespace BioLogViewer {
                     DoReadersUpdate();
                     DoSelectSite( TreeViewSelectedSiteRow.Index );
                 }
+                fSite.Dispose();
             }
         }
         // Site Tree Object, Delete Site
@@ -525,6 +528,7 @@ namespace BioLogViewer {
                     }
                     F_RecordsListUpdateReq = true;
                 }
+                fAntennaID.Dispose();
             } else {
                 MessageBox.Show( "No records selected", "Change Antenna ID", MessageBoxButtons.OK, MessageBoxIcon.Stop );
             }
@@ -670,6 +674,7 @@ namespace BioLogViewer {
                     }
                     F_RecordsListUpdateReq = true;
                 }
+                fAntennaID.Dispose();
             } else {
                 MessageBox.Show( "No records selected", "Change Antenna ID", MessageBoxButtons.OK, MessageBoxIcon.Stop );
             }

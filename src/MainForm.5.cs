@@ -210,12 +210,15 @@ namespace BioLogViewer
                 if (DataSet.Tables.Count > 0)
                 {
                     string Result;
-                    // The Result message from the writer is not checked, and any exception is
-                    // swallowed, so a failed write does not report back to the caller.
-                    OfficeManOpenXML.WriteSpreadsheetWorkbook(DataSet, FilePath, 0, out Result);
+                    // A failed write is reported with the writer's Result message.
+                    if (!OfficeManOpenXML.WriteSpreadsheetWorkbook(DataSet, FilePath, 0, out Result))
+                        MessageBox.Show(Result, "Data Export", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
-            catch { }
+            catch (Exception E)
+            {
+                MessageBox.Show("Workbook not written: " + E.Message, "Data Export", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
         private void CommonToUserTransition()
         {
@@ -253,13 +256,13 @@ namespace BioLogViewer
                         // Existing files at the destination are overwritten.
                         System.IO.File.Copy(newPath, newPath.Replace(ACommonFolder, AUserFolder), true);
                     }
-                    // If any copy throws, the marker is not created, so the transition is tried
-                    // again on the next start. By then the user folder exists, which blocks the
-                    // retry.
+                    // If any copy throws, the marker is not created and the user is told. The user
+                    // folder exists by then, so the transition is not tried again.
                     dirInfoTransitionFlag.Create();
                 }
-                catch
+                catch (Exception E)
                 {
+                    MessageBox.Show("Error copying the records database from " + ACommonFolder + ":\r\n" + E.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }

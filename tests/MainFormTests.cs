@@ -1,9 +1,11 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DocumentFormat.OpenXml.Packaging;
@@ -47,6 +49,18 @@ namespace BioLogViewer.Tests
             foreach (int AIndex in APath.Skip(1))
                 ANode = ANode.Nodes[AIndex];
             ATreeView.SelectedNode = ANode;
+            Ui.Pump();
+        }
+
+        /// <summary>
+        /// A right mouse press on the node, as a user makes before its menu opens.
+        /// </summary>
+        static void Press(MainForm AForm, string ATree, int ANode)
+        {
+            TreeView ATreeView = Ui.Get<TreeView>(AForm, ATree);
+            Ui.Get<TabControl>(AForm, "tabControlTreeView").SelectedTab = (TabPage)ATreeView.Parent.Parent;
+            Rectangle ABounds = ATreeView.Nodes[ANode].Bounds;
+            typeof(TreeView).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ATreeView, new object[] { new MouseEventArgs(MouseButtons.Right, 1, ABounds.X + 2, ABounds.Y + 2, 0) });
             Ui.Pump();
         }
 
@@ -97,7 +111,7 @@ namespace BioLogViewer.Tests
                 Assert.Equal("Site [S2] Second", AFiles.SelectedNode.Text);
                 Assert.Equal(new[] { "Site [S1] First", "Site [S2] Second" }, Ui.Get<TreeView>(AForm, "treeViewReaders").Nodes.Cast<TreeNode>().Select(x => x.Text));
 
-                SelectNode(AForm, "treeViewFiles", 0);
+                Press(AForm, "treeViewFiles", 0);
                 Ui.Answer(ADialog =>
                 {
                     Assert.Equal("S1", ((FSite)ADialog).ASiteID);
@@ -107,7 +121,7 @@ namespace BioLogViewer.Tests
                 Ui.Menu(AForm, "contextMenuStripTreeFilesAll_EditSite");
                 Assert.Equal("Site [S1] Renamed", AFiles.Nodes[0].Text);
 
-                SelectNode(AForm, "treeViewReaders", 1);
+                Press(AForm, "treeViewReaders", 1);
                 Ui.Answer(Ui.Box("Delete Site", "Yes"));
                 Ui.Menu(AForm, "contextMenuStripTreeReadersAll_DeleteSite");
                 Assert.Equal(new[] { "Site [S1] Renamed" }, AFiles.Nodes.Cast<TreeNode>().Select(x => x.Text));
@@ -284,6 +298,10 @@ namespace BioLogViewer.Tests
                     Assert.Equal(AGrid.Columns.Cast<DataGridViewColumn>().Select(x => x.HeaderText), ARows[0]);
                     Assert.Equal(new[] { Ui.Row(AGrid, 2), Ui.Row(AGrid, 3) }.OrderBy(x => x[1]), ARows.Skip(1).OrderBy(x => x[1]));
                 }
+
+                // A workbook that cannot be written is reported.
+                Ui.Answer(Ui.FileName(Path.Combine(Ui.FilePath("missing"), "records.xlsx")), Ui.Box("Data Export", "OK"));
+                Ui.Menu(AForm, "contextMenuStripRecords_CopyToExcel");
                 Ui.Exit(AForm);
             });
         }
