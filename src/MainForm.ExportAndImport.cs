@@ -639,8 +639,8 @@ namespace BioLogViewer
                                             {
                                                 if (!F_DownloadFromRecordAsWellAsked)
                                                 {
-                                                    DialogResult Ares = MessageBox.Show("File\r\n" + AFileName + "\r\ncontains lines that were downloaded from reader, not real time scans.\r\nDo you want to include download lines in the import?", "Log File Import", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
-                                                    if (Ares == DialogResult.Yes)
+                                                    DialogResult AAnswer = MessageBox.Show("File\r\n" + AFileName + "\r\ncontains lines that were downloaded from reader, not real time scans.\r\nDo you want to include download lines in the import?", "Log File Import", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
+                                                    if (AAnswer == DialogResult.Yes)
                                                     {
                                                         F_DownloadFromRecordAsWell = true;
                                                     }
@@ -648,7 +648,7 @@ namespace BioLogViewer
                                                     // remaining selected files. The finally block still
                                                     // runs, so the status strip is reset and the tree is
                                                     // refreshed with whatever rows were already added.
-                                                    if (Ares == DialogResult.Cancel)
+                                                    if (AAnswer == DialogResult.Cancel)
                                                     {
                                                         return;
                                                     }
@@ -829,9 +829,9 @@ namespace BioLogViewer
                                                     ANewRecordsRow.Record = new byte[ParsedRecord.Record.Length];
                                                     if (ParsedRecord.Record.Length > 0)
                                                     {
-                                                        for (int record_info = 0; record_info < ParsedRecord.Record.Length; record_info++)
+                                                        for (int i = 0; i < ParsedRecord.Record.Length; i++)
                                                         {
-                                                            ANewRecordsRow.Record[record_info] = ParsedRecord.Record[record_info];
+                                                            ANewRecordsRow.Record[i] = ParsedRecord.Record[i];
                                                         }
                                                     }
                                                     ANewRecordsRow.Type = ParsedRecord.RecordType;

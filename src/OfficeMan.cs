@@ -53,12 +53,12 @@ namespace BioLogViewer
 					}
 				}
 
-				int tmpMaxColumms = ColumnsCount;
+				int tmpMaxColumns = ColumnsCount;
 				// The end column is a single letter A..Z, so at most 26 columns are written; e.g.
 				// 3 columns and 10 rows give range A2:C11, headers in row 1.
-				if( tmpMaxColumms > 26 )
-					tmpMaxColumms = 26;
-				char tmpColumn = Convert.ToChar( 65 + tmpMaxColumms - 1 );
+				if( tmpMaxColumns > 26 )
+					tmpMaxColumns = 26;
+				char tmpColumn = Convert.ToChar( 65 + tmpMaxColumns - 1 );
 				string tmpCellName = ( tmpColumn.ToString() + ( RowsCount + 1 ).ToString() ).ToString();
 				if( ColumnNames.Length > 0 )
 					for( int i = 0; i < ColumnNames.Length; i++ )

@@ -47,12 +47,12 @@ namespace BioLogViewer
                 string ASettingsFileName;
             // settings
                 {
-                    string b = Settings_GetDataPath();
-                    ASettingsFileName = b + Path.DirectorySeparatorChar + "settings_001.xml";
+                    string AFolder = Settings_GetDataPath();
+                    ASettingsFileName = AFolder + Path.DirectorySeparatorChar + "settings_001.xml";
                     // The default namespace is the assembly name and must match the one DoStore
                     // writes, or CanDeserialize rejects the file.
-                    XmlSerializer x = new XmlSerializer(typeof(tSettings), typeof(Program).Assembly.GetName().Name);
-                    DirectoryInfo di = new DirectoryInfo(b);
+                    XmlSerializer ASerializer = new XmlSerializer(typeof(tSettings), typeof(Program).Assembly.GetName().Name);
+                    DirectoryInfo di = new DirectoryInfo(AFolder);
                     // If the folder or the file is missing, the defaults are kept and nothing is
                     // created here.
                     if (di.Exists)
@@ -60,14 +60,14 @@ namespace BioLogViewer
                         if (File.Exists(ASettingsFileName))
                         {
                             FileStream fs = new FileStream(ASettingsFileName, FileMode.OpenOrCreate);
-                            XmlReader rx = XmlReader.Create(fs);
+                            XmlReader AReader = XmlReader.Create(fs);
                             try
                             {
                                 // CanDeserialize checks that the root element matches; a file with
                                 // any other root keeps the defaults.
-                                if (x.CanDeserialize(rx))
+                                if (ASerializer.CanDeserialize(AReader))
                                 {
-                                    ApplicationSettings = (tSettings)x.Deserialize(rx);
+                                    ApplicationSettings = (tSettings)ASerializer.Deserialize(AReader);
                                 }
                             }
                             catch
@@ -77,7 +77,7 @@ namespace BioLogViewer
                             finally
                             {
                                 // The reader is closed before the stream it reads from.
-                                rx.Close();
+                                AReader.Close();
                                 fs.Close();
                             }
                         }
@@ -99,30 +99,29 @@ namespace BioLogViewer
                 string ASettingsFileName;
             // settings
                 {
-                    string b = Settings_GetDataPath();
-                    ASettingsFileName = b + Path.DirectorySeparatorChar + "settings_001.xml";
-                    XmlSerializer x = new XmlSerializer(typeof(tSettings), typeof(Program).Assembly.GetName().Name);
-                    DirectoryInfo di = new DirectoryInfo(b);
+                    string AFolder = Settings_GetDataPath();
+                    ASettingsFileName = AFolder + Path.DirectorySeparatorChar + "settings_001.xml";
+                    XmlSerializer ASerializer = new XmlSerializer(typeof(tSettings), typeof(Program).Assembly.GetName().Name);
+                    DirectoryInfo di = new DirectoryInfo(AFolder);
                     if (!di.Exists)
                     {
                         di.Create();
                     }
                     // FileMode.Create truncates an existing file before it is written.
                     FileStream fs = new FileStream(ASettingsFileName, FileMode.Create);
-                    XmlWriterSettings xxx = new XmlWriterSettings();
-                    XmlWriter xx = XmlWriter.Create(fs, xxx);
+                    XmlWriter AWriter = XmlWriter.Create(fs, new XmlWriterSettings());
                     // Serialization errors are ignored, so saving never reports a failure to the
                     // caller.
                     try
                     {
-                        x.Serialize(xx, ApplicationSettings);
+                        ASerializer.Serialize(AWriter, ApplicationSettings);
                     }
                     catch
                     {
                     }
                     finally
                     {
-                        xx.Close();
+                        AWriter.Close();
                         fs.Close();
                     }
                 }

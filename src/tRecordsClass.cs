@@ -44,8 +44,8 @@ namespace BioLogViewer
             try
             {
                 FileInfo[] afi = null;
-                string b = Records_GetDatabasePath();
-                DirectoryInfo di = new DirectoryInfo(b);
+                string AFolder = Records_GetDatabasePath();
+                DirectoryInfo di = new DirectoryInfo(AFolder);
                 if (!di.Exists)
                 {
                     di.Create();
@@ -53,13 +53,13 @@ namespace BioLogViewer
                 // If Sites_001.xml does not exist, no record files are loaded, because every
                 // record file has to match a known site.
                 dataSetSites.Clear();
-                string a;
+                string AFileName;
 
             // load sites
-                a = b + Path.DirectorySeparatorChar + "Sites_001.xml";
-                if (File.Exists(a))
+                AFileName = AFolder + Path.DirectorySeparatorChar + "Sites_001.xml";
+                if (File.Exists(AFileName))
                 {
-                    dataSetSites.ReadXml(a);
+                    dataSetSites.ReadXml(AFileName);
 
                 // load records
                     afi = di.GetFiles("*.xml");
@@ -71,18 +71,18 @@ namespace BioLogViewer
                             // the remaining files still load.
                             try
                             {
-                                a = Path.GetFileNameWithoutExtension(fi.FullName);
+                                AFileName = Path.GetFileNameWithoutExtension(fi.FullName);
                                 // The length must be strictly greater so some text is left after
                                 // the prefix; a file named exactly "Records_001_" is skipped.
-                                if (a.Length > "Records_001_".Length)
+                                if (AFileName.Length > "Records_001_".Length)
                                 {
                                     // The prefix check ignores case, so "records_001_Site3.xml" is
                                     // accepted.
-                                    if (a.Substring(0, "Records_001_".Length).ToLower().Equals("Records_001_".ToLower()))
+                                    if (AFileName.Substring(0, "Records_001_".Length).ToLower().Equals("Records_001_".ToLower()))
                                     {
                                         // For "Records_001_Site3" the caption is "Site3", and the
                                         // site index parsed from it below is 3.
-                                        string ASiteCaption = a.Substring("Records_001_".Length, a.Length - "Records_001_".Length);
+                                        string ASiteCaption = AFileName.Substring("Records_001_".Length, AFileName.Length - "Records_001_".Length);
                                         if ( ASiteCaption.Length > "Site".Length )
                                         {
                                             if (ASiteCaption.Substring(0, "Site".Length).ToLower().Equals("Site".ToLower()))
@@ -133,27 +133,27 @@ namespace BioLogViewer
         {
             try
             {
-                string b = Records_GetDatabasePath();
+                string AFolder = Records_GetDatabasePath();
 
                 // save sites
                 {
-                    string a = b + Path.DirectorySeparatorChar + "Sites_001.xml";
+                    string AFileName = AFolder + Path.DirectorySeparatorChar + "Sites_001.xml";
                     // The sites file is written first; if this throws, the catch below skips every
                     // record file.
-                    dataSetSites.WriteXml(a);
+                    dataSetSites.WriteXml(AFileName);
                 }
 
                 // save records
                 {
                     foreach (DataSet ds in DataSetList)
                     {
-                        string a = b + Path.DirectorySeparatorChar + "Records_001_" + ds.Prefix + ".xml";
-                        if (!Directory.Exists(b))
+                        string AFileName = AFolder + Path.DirectorySeparatorChar + "Records_001_" + ds.Prefix + ".xml";
+                        if (!Directory.Exists(AFolder))
                         {
-                            Directory.CreateDirectory(b);
+                            Directory.CreateDirectory(AFolder);
                         }
 
-                        ds.WriteXml(a);
+                        ds.WriteXml(AFileName);
                     }
                 }
 
