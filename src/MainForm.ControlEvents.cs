@@ -158,7 +158,7 @@ namespace BioLogViewer {
         // Site Tree Object, Edit Site
         private void contextMenuStripTreeFilesAll_EditSite_Click( object sender, EventArgs e ) {
             GetTreeViewSelectedObject();
-            if ( TreeViewSelectedSiteRow != null && TreeViewSelectedSiteRow != null ) {
+            if ( TreeViewSelectedSiteRow != null ) {
                 FSite fSite = new FSite();
                 fSite.ASiteID = TreeViewSelectedSiteRow.SiteID;
                 fSite.ASiteName = TreeViewSelectedSiteRow.Name;
@@ -177,7 +177,7 @@ namespace BioLogViewer {
         // Site Tree Object, Delete Site
         private void contextMenuStripTreeFilesAll_DeleteSite_Click( object sender, EventArgs e ) {
             GetTreeViewSelectedObject();
-            if ( TreeViewSelectedSiteRow != null && TreeViewSelectedSiteRow != null && TreeViewSelectedDataSet != null && TreeViewSelectedDataSet != null ) {
+            if ( TreeViewSelectedSiteRow != null && TreeViewSelectedDataSet != null ) {
                 if ( MessageBox.Show( "Delete Site and all accociated records?", "Delete Site", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2 ) == DialogResult.Yes ) {
                     // Remove records list in memory
                     RecordsClass.DataSetList.Remove( TreeViewSelectedDataSet );
@@ -196,7 +196,7 @@ namespace BioLogViewer {
         // Import Time Tree Object, Delete Import
         private void contextMenuStripTreeImportTime_Delete_Click( object sender, EventArgs e ) {
             GetTreeViewSelectedObject();
-            if ( TreeViewSelectedDataSet != null && TreeViewSelectedDataSet != null && TreeViewSelectedObject == tTreeViewSelectedObject.TV_ImportTime ) {
+            if ( TreeViewSelectedDataSet != null && TreeViewSelectedObject == tTreeViewSelectedObject.TV_ImportTime ) {
                 if ( MessageBox.Show( "Delete all files imported on:\r\n" +
                     new DateTime( TreeViewSelectedTime ).ToString( "MM/dd/yyyy HH:mm:ss" ) + "\r\n" +
                     "from records list?", "Delete Records", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2 ) == DialogResult.Yes ) {
@@ -238,7 +238,7 @@ namespace BioLogViewer {
         // Import Time & File Tree Object, Delete Import & File
         private void contextMenuStripTreeImportTimeAndFile_Delete_Click( object sender, EventArgs e ) {
             GetTreeViewSelectedObject();
-            if ( TreeViewSelectedDataSet != null && TreeViewSelectedDataSet != null && TreeViewSelectedObject == tTreeViewSelectedObject.TV_ImportTimeAndFile ) {
+            if ( TreeViewSelectedDataSet != null && TreeViewSelectedObject == tTreeViewSelectedObject.TV_ImportTimeAndFile ) {
                 if ( MessageBox.Show( "Delete all records imported on:\r\n" +
                     new DateTime( TreeViewSelectedTime ).ToString( "MM/dd/yyyy HH:mm:ss" ) + "\r\n" +
                     "from file:\r\n" +
@@ -290,7 +290,7 @@ namespace BioLogViewer {
             GetTreeViewSelectedObject();
             // Because of short-circuit evaluation, the confirmation box appears only after the
             // selection checks pass. A wrong node type never prompts.
-            if ( TreeViewSelectedDataSet != null && TreeViewSelectedDataSet != null && TreeViewSelectedObject == tTreeViewSelectedObject.TV_ReaderID &&
+            if ( TreeViewSelectedDataSet != null && TreeViewSelectedObject == tTreeViewSelectedObject.TV_ReaderID &&
                 MessageBox.Show( "Delete all files imported from:\r\n" +
                 "Reader ID " + TreeViewSelectedReaderID.ToString( "X2" ) + "\r\n" +
                 "from records list?", "Delete Records", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2 ) == DialogResult.Yes ) {
@@ -321,7 +321,7 @@ namespace BioLogViewer {
         // Reader ID & File Tree Object, Delete reader data from all imports
         private void contextMenuStripTreeReaderAndFile_Delete_Click( object sender, EventArgs e ) {
             GetTreeViewSelectedObject();
-            if ( TreeViewSelectedDataSet != null && TreeViewSelectedDataSet != null && TreeViewSelectedObject == tTreeViewSelectedObject.TV_ReaderIDAndFile ) {
+            if ( TreeViewSelectedDataSet != null && TreeViewSelectedObject == tTreeViewSelectedObject.TV_ReaderIDAndFile ) {
                 if ( MessageBox.Show( "Delete all records imported on:\r\n" +
                     new DateTime( TreeViewSelectedTime ).ToString( "MM/dd/yyyy HH:mm:ss" ) + "\r\n" +
                     "from reader ID " + TreeViewSelectedReaderID.ToString( "X2" ) + "\r\n" +
@@ -358,7 +358,7 @@ namespace BioLogViewer {
         // Site Tree Object, Edit Site
         private void contextMenuStripTreeReadersAll_EditSite_Click( object sender, EventArgs e ) {
             GetTreeViewSelectedObject();
-            if ( TreeViewSelectedSiteRow != null && TreeViewSelectedSiteRow != null ) {
+            if ( TreeViewSelectedSiteRow != null ) {
                 FSite fSite = new FSite();
                 fSite.ASiteID = TreeViewSelectedSiteRow.SiteID;
                 fSite.ASiteName = TreeViewSelectedSiteRow.Name;
@@ -375,7 +375,7 @@ namespace BioLogViewer {
         // Site Tree Object, Delete Site
         private void contextMenuStripTreeReadersAll_DeleteSite_Click( object sender, EventArgs e ) {
             GetTreeViewSelectedObject();
-            if ( TreeViewSelectedSiteRow != null && TreeViewSelectedSiteRow != null && TreeViewSelectedDataSet != null && TreeViewSelectedDataSet != null ) {
+            if ( TreeViewSelectedSiteRow != null && TreeViewSelectedDataSet != null ) {
                 if ( MessageBox.Show( "Delete Site and all accociated records?", "Delete Site", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2 ) == DialogResult.Yes ) {
                     // Remove records list in memory
                     RecordsClass.DataSetList.Remove( TreeViewSelectedDataSet );
@@ -536,7 +536,7 @@ namespace BioLogViewer {
         // Create PTAGIS File from selected records
         private void contextMenuStripRecords_CreatePTAGISFromSelected_Click( object sender, EventArgs e ) {
             GetTreeViewSelectedObject();
-            if ( TreeViewSelectedSiteRow != null && TreeViewSelectedSiteRow != null ) {
+            if ( TreeViewSelectedSiteRow != null ) {
                 // Only TAG and RFMTAG records go into the PTAGIS file, sorted by reader time,
                 // whatever order they were selected in.
                 List<DataSet.DataTableRecordsRow> DataTableRecordsRowList = DoGetSelectedRecords()

@@ -133,8 +133,8 @@ namespace BioLogViewer
                     }
                 }
 
-                RetVal.AppendLine(HeaderString.ToString());
-                RetVal.AppendLine(Separator.ToString());
+                RetVal.AppendLine(HeaderString);
+                RetVal.AppendLine(Separator);
 
                 Prefix = "Copying Data... ";
                 StringBuilder ACellStrBuilder = new StringBuilder();
@@ -275,7 +275,6 @@ namespace BioLogViewer
                             AStatusStrip.Update();
                         }
                         object[] CurItems = row.Cells.Cast<DataGridViewCell>().Where(x => x.Visible).Select(x => x.FormattedValue).ToArray();
-                        CellValues[ExcelDataRows] = new object[CurItems.Length];
                         CellValues[ExcelDataRows] = CurItems;
                         ExcelDataRows += 1;
                     }
@@ -305,7 +304,6 @@ namespace BioLogViewer
                             AStatusStrip.Update();
                         }
                         object[] CurItems = row.Cells.Cast<DataGridViewCell>().Where(x => x.Visible).Select(x => x.FormattedValue).ToArray();
-                        CellValues[ExcelDataRows] = new object[CurItems.Length];
                         CellValues[ExcelDataRows] = CurItems;
                         ExcelDataRows += 1;
                     }
@@ -551,7 +549,7 @@ namespace BioLogViewer
         {
             // LastImportTime is set once per run, and every row imported in that run gets the same
             // ImportTime. The tree later selects that value.
-            if (TreeViewSelectedDataSet != null && TreeViewSelectedDataSet != null)
+            if (TreeViewSelectedDataSet != null)
             {
                 LastImportTime = DateTime.Now;
 

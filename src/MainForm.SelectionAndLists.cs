@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-#pragma warning disable
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -682,7 +681,7 @@ namespace BioLogViewer
 						// not from the listed records. Column visibility therefore follows every
 						// reader known to the site, even when the current filter lists none of its
 						// reports. A reader whose model is not known yet adds no columns.
-						int[] ReaderTypesId = TreeViewSelectedDataSet.DataTableReaders.Where(x => !x.IsTypeNull()).Select(x => (int)x.Type).Cast<int>().ToArray();
+						int[] ReaderTypesId = TreeViewSelectedDataSet.DataTableReaders.Where(x => !x.IsTypeNull()).Select(x => x.Type).ToArray();
 						StatRep_SetColumnsVisible(ReaderTypesId);
 
 						}

@@ -168,7 +168,7 @@ namespace BioLogViewer
                                     {
                                         System.Data.DataColumn DataColumn = new System.Data.DataColumn(ColumnNames[j]);
                                         {
-                                            DataColumn.DataType = System.Type.GetType("System.String");
+                                            DataColumn.DataType = typeof(string);
                                             DataColumn.Caption = ColumnNames[j];
                                             DataColumn.DefaultValue = "";
                                         }
@@ -394,9 +394,8 @@ namespace BioLogViewer
                         SiteRow = RecordsClass.dataSetSites.DataTableSites.FindByIndex(AIndex);
 
                         // Sites with a null SiteID are left out of the tree.
-                        if (SiteRow != null && SiteRow is DataSetSites.DataTableSitesRow && !SiteRow.IsSiteIDNull())
+                        if (SiteRow != null && !SiteRow.IsSiteIDNull())
                         {
-                            String ASiteID = SiteRow.SiteID;
                             // TreeNodeImportTimes is a static field that is overwritten for every
                             // site, so after this loop it refers only to the last site node added.
                             TreeNodeImportTimes = new TreeNode();
@@ -507,9 +506,8 @@ namespace BioLogViewer
                         DataSetSites.DataTableSitesRow SiteRow = null;
                         SiteRow = RecordsClass.dataSetSites.DataTableSites.FindByIndex(AIndex);
 
-                        if (SiteRow != null && SiteRow is DataSetSites.DataTableSitesRow && !SiteRow.IsSiteIDNull())
+                        if (SiteRow != null && !SiteRow.IsSiteIDNull())
                         {
-                            String ASiteID = SiteRow.SiteID;
                             TreeNode NodeR = new TreeNode();
                             NodeR.Text = "Site [" + SiteRow.SiteID + "] " + SiteRow.Name;
                             NodeR.Name = ("TimesAllRecords" + SiteRow.SiteID);
@@ -603,7 +601,7 @@ namespace BioLogViewer
 
                 // The matching dataset is found by the "SITE"+index prefix; Find returns null if
                 // none exists. Both statics stay unchanged if the site index is not found.
-                if (ASiteRow != null && ASiteRow is DataSetSites.DataTableSitesRow)
+                if (ASiteRow != null)
                 {
                     TreeViewSelectedSiteRow = ASiteRow;
                     TreeViewSelectedDataSet = RecordsClass.DataSetList.Find(x => x.Prefix.Equals("SITE" + ASiteRow.Index.ToString()));

@@ -37,7 +37,7 @@ namespace BioLogViewer
 
 			try
 			{
-				Microsoft.Office.Interop.Excel.Application excelApp = ( Microsoft.Office.Interop.Excel.Application )Activator.CreateInstance( Marshal.GetTypeFromCLSID( new Guid( ( "00024500-0000-0000-C000-000000000046" ) ) ) );
+				Microsoft.Office.Interop.Excel.Application excelApp = ( Microsoft.Office.Interop.Excel.Application )Activator.CreateInstance( Marshal.GetTypeFromCLSID( new Guid( "00024500-0000-0000-C000-000000000046" ) ) );
 				excelApp.Visible = true;
 
 				_Workbook workbook = excelApp.Workbooks.Add( System.Reflection.Missing.Value );
@@ -59,7 +59,7 @@ namespace BioLogViewer
 				if( tmpMaxColumns > 26 )
 					tmpMaxColumns = 26;
 				char tmpColumn = Convert.ToChar( 65 + tmpMaxColumns - 1 );
-				string tmpCellName = ( tmpColumn.ToString() + ( RowsCount + 1 ).ToString() ).ToString();
+				string tmpCellName = tmpColumn.ToString() + ( RowsCount + 1 ).ToString();
 				if( ColumnNames.Length > 0 )
 					for( int i = 0; i < ColumnNames.Length; i++ )
 						worksheet.Cells[ 1, i + 1 ] = ColumnNames[ i ];

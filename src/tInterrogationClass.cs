@@ -85,7 +85,7 @@ namespace BioLogViewer
 				string JulDay = Day.ToString( "D3" );
 				string YearDay = Year2 + JulDay;
 
-				FPTAGIS Form = new FPTAGIS( YearDay + "." + "00", ( ASiteRow.SiteID ).ToUpper() );
+				FPTAGIS Form = new FPTAGIS( YearDay + "." + "00", ASiteRow.SiteID.ToUpper() );
 				if( Form.ShowDialog() != DialogResult.OK )
 					return false;
 

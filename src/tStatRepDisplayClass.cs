@@ -29,7 +29,7 @@ namespace BioLogViewer
         /// Reads two bytes, most significant first, as an unsigned value from 0 to 65535. Example:
         /// 01 2C gives 300.
         /// </summary>
-        public decimal Word_ToDecimal(byte[] ARecord, int AIndex) { return (decimal)(ushort)((ARecord[AIndex] << 8) | ARecord[AIndex + 1]); }
+        public decimal Word_ToDecimal(byte[] ARecord, int AIndex) { return (ARecord[AIndex] << 8) | ARecord[AIndex + 1]; }
         /// <summary>
         /// Sign-magnitude word. The top bit is the sign and the low 15 bits are the size, so the
         /// range is -32767..32767. Example: 80 05 gives -5, not the two's-complement -32763.
@@ -60,7 +60,6 @@ namespace BioLogViewer
             lPolled += ARecord[AIndex + 1];
             if ((lPolled & 0x8000) == 0)
             {
-                if (lPolled == 0) lPolled = 0;
                 return lPolled;
             }
             // Negating in ushort wraps the value back to its magnitude. FFFB becomes 0005, and
