@@ -466,9 +466,9 @@ namespace BioLogViewer {
                         ulong ul = (ulong)e.Value;
                         // A tag ID of zero, or a value that is not a UInt64, leaves the cell
                         // blank. The second argument to DoTagIDToStr selects the form used for the
-                        // hex column (0) and the decimal column (1).
+                        // hex column (HEX) and the decimal column (DEC).
                         if ( ul > 0 ) {
-                            Str = tTagClass.DoTagIDToStr( ul, 0 );
+                            Str = tTagClass.DoTagIDToStr( ul, (int)tTagClass.DisplayFormat.HEX );
                         }
                     }
                     e.Value = Str;
@@ -478,7 +478,7 @@ namespace BioLogViewer {
                     if ( e.Value != null && e.Value is UInt64 ) {
                         ulong ul = (ulong)e.Value;
                         if ( ul > 0 ) {
-                            Str = tTagClass.DoTagIDToStr( ul, 1 );
+                            Str = tTagClass.DoTagIDToStr( ul, (int)tTagClass.DisplayFormat.DEC );
                         }
                     }
                     e.Value = Str;

@@ -663,9 +663,9 @@ namespace BioLogViewer
 						{
 
 						bool F_ShowDuplicates = checkBoxStatRepsShowDuplicates.Checked;
-						// Status reports are the records of type 4, listed once here for the grid
+						// Status reports are the BLRT_STATUSREPORT records, listed once here for the grid
 						// and the statistics.
-						RecordsListGridStatReps = RecordsList.Where(x => (x.Type == 4)).Where(x => (F_ShowDuplicates == true || x.Duplicate == false)).OrderBy(x => x.ReaderTime).ToList();
+						RecordsListGridStatReps = RecordsList.Where(x => (x.Type == (int)tBioLogRecordType.BLRT_STATUSREPORT)).Where(x => (F_ShowDuplicates == true || x.Duplicate == false)).OrderBy(x => x.ReaderTime).ToList();
 
 						}
 					catch
@@ -907,9 +907,9 @@ namespace BioLogViewer
 				}
 			foreach (DataGridViewColumn c in dataGridViewStatReps.Columns)
 				{
-				// Only column indexes below 65 are looked up in ColumnVisible. Any later column is
+				// Only column indexes below Count are looked up in ColumnVisible. Any later column is
 				// always hidden.
-				if (c.Index >= 65)
+				if (c.Index >= (int)tStatRepColumn.Columns.Count)
 					{
 					c.Visible = false;
 					}

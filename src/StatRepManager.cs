@@ -1479,9 +1479,9 @@ namespace BioLogViewer
             List<string> LHeader = new List<string>();
             // Same type mask as in the header builder; both must produce identical column sets.
             ulong LTypeFlag = 1ul<<AReaderRow.Type;
-            // 65 is the column count assumed for ColumnVisible and ColumnExportTitle. It must
+            // Count is the column count of ColumnVisible and ColumnExportTitle. It must
             // match GetExportReportRow so that headers and values stay aligned.
-            for (int LIndex=0;LIndex<65;LIndex++)
+            for (int LIndex=0;LIndex<(int)tStatRepColumn.Columns.Count;LIndex++)
             {
                 if ((tStatRepColumn.ColumnVisible[LIndex]&LTypeFlag)!=0)
                 {
@@ -1521,7 +1521,7 @@ namespace BioLogViewer
         {
             List<string> LRow = new List<string>();
             ulong LTypeFlag = 1ul<<AReaderRow.Type;
-            for (int LIndex=0;LIndex<65;LIndex++)
+            for (int LIndex=0;LIndex<(int)tStatRepColumn.Columns.Count;LIndex++)
             {
                 if ((tStatRepColumn.ColumnVisible[LIndex]&LTypeFlag)!=0)
                 {
